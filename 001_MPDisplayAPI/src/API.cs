@@ -100,7 +100,144 @@ namespace MPDisplay.API {
 
         IsTvRecording = 2,
     }
-}
+
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="MPDisplayUser")]
+    public partial class MPDisplayUser : object {
+        
+        private string NameField;
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string Name {
+            get { return this.NameField; }
+            set { this.NameField = value; }
+        }
+    }
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="MPProperty")]
+    public partial class MPProperty : object {
+        
+        private string TagField;
+        
+        private string ValueField;
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string Tag {
+            get { return this.TagField; }
+            set { this.TagField = value; }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string Value {
+            get { return this.ValueField; }
+            set { this.ValueField = value; }
+        }
+    }
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="MPGUIList")]
+    public partial class MPGUIList : object {
+        
+        private MPDisplay.API.GUIListType ListTypeField;
+        
+        private string[] ItemsField;
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public MPDisplay.API.GUIListType ListType {
+            get { return this.ListTypeField; }
+            set { this.ListTypeField = value; }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string[] Items {
+            get { return this.ItemsField; }
+            set { this.ItemsField = value; }
+        }
+    }
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="MPMultiMessage")]
+    public partial class MPMultiMessage : object {
+        
+        private MPDisplay.API.MultiMessageType MessageTypeField;
+        
+        private MPDisplay.API.MPVisibleType VisibleTypeField;
+        
+        private string ValueField;
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public MPDisplay.API.MultiMessageType MessageType {
+            get { return this.MessageTypeField; }
+            set { this.MessageTypeField = value; }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public MPDisplay.API.MPVisibleType VisibleType {
+            get { return this.VisibleTypeField; }
+            set { this.VisibleTypeField = value; }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string Value {
+            get { return this.ValueField; }
+            set { this.ValueField = value; }
+        }
+    }
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="MPMessage")]
+    public partial class MPMessage : object {
+        
+        private MPDisplay.API.MPMessageType MessageTypeField;
+        
+        private MPDisplay.API.MPActionType ActionTypeField;
+        
+        private string ValueField;
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public MPDisplay.API.MPMessageType MessageType {
+            get { return this.MessageTypeField; }
+            set { this.MessageTypeField = value; }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public MPDisplay.API.MPActionType ActionType {
+            get { return this.ActionTypeField; }
+            set { this.ActionTypeField = value; }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string Value {
+            get { return this.ValueField; }
+            set { this.ValueField = value; }
+        }
+    }
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    public partial class ConnectCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        
+        private object[] results;
+        
+        public ConnectCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
+                base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        public MPDisplay.API.MPDisplayUser[] Result {
+            get {
+                base.RaiseExceptionIfNecessary();
+                return ((MPDisplay.API.MPDisplayUser[])(this.results[0]));
+            }
+        }
+    }
+
 
 [System.ServiceModel.ServiceContractAttribute(ConfigurationName="IMessage", CallbackContract=typeof(IMessageCallback), SessionMode=System.ServiceModel.SessionMode.Required)]
 [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
@@ -175,6 +312,7 @@ public interface IMessageCallback {
     
     [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IMessage/UserDisconneted", IsOneWay=true)]
     void UserDisconneted(MPDisplay.API.MPDisplayUser user);
+}
 }
 
 #pragma warning restore 1591
