@@ -119,10 +119,6 @@ namespace MPPlugin
         public MPD_Setup()
         {
             InitializeComponent();
-            
-            // This runs before LoadPluginSettings, so the group chosen here is matched against the
-            // starting EPGGroupId of 1, not the saved ChannelGroup value.
-            GetChannelGroups();
 
             // When the data path is missing, neither the language file nor the settings file can
             // be found, so loading is skipped and the dialog is closed instead.
@@ -135,6 +131,7 @@ namespace MPPlugin
             {
                 LoadLanguage();
                 LoadPluginSettings();
+                GetChannelGroups();
 
                 this.btn_Server.Visible = false;
                 this.lbl_Server.Visible = false;
