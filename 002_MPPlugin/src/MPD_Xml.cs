@@ -37,10 +37,22 @@ namespace MPDisplay.Utils
             return _section;
         }
 
+        private XmlElement GetEntry(string section, string entry, bool create)
+        {
+            XmlElement _section = GetSection(section, create);
+            XmlElement _entry = _section == null ? null : (XmlElement)_section.SelectSingleNode("entry[@name='" + entry + "']");
+            if (_entry == null && create)
+            {
+                _entry = _document.CreateElement("entry");
+                _entry.SetAttribute("name", entry);
+                _section.AppendChild(_entry);
+            }
+            return _entry;
+        }
+
         public string GetValueAsString(string section, string entry, string defaultValue)
         {
-            XmlElement _section = GetSection(section, false);
-            XmlNode _entry = _section == null ? null : _section.SelectSingleNode("entry[@name='" + entry + "']");
+            XmlElement _entry = GetEntry(section, entry, false);
             return _entry == null ? defaultValue : _entry.InnerText;
         }
 
@@ -58,15 +70,7 @@ namespace MPDisplay.Utils
 
         public void SetValue(string section, string entry, object value)
         {
-            XmlElement _section = GetSection(section, true);
-            XmlElement _entry = (XmlElement)_section.SelectSingleNode("entry[@name='" + entry + "']");
-            if (_entry == null)
-            {
-                _entry = _document.CreateElement("entry");
-                _entry.SetAttribute("name", entry);
-                _section.AppendChild(_entry);
-            }
-            _entry.InnerText = Convert.ToString(value, System.Globalization.CultureInfo.InvariantCulture);
+            GetEntry(section, entry, true).InnerText = Convert.ToString(value, System.Globalization.CultureInfo.InvariantCulture);
             _changed = true;
         }
 
