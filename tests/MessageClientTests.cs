@@ -166,5 +166,11 @@ namespace MPDisplay.Tests
 
             Assert.Equal("bob", _aliceCalls.Next<MPDisplayUser>("Disconnected").Name);
         }
+
+        [Fact]
+        public void EachPlaybackTypeHasItsOwnValue()
+        {
+            Assert.Equal(Enum.GetNames(typeof(PlaybackType)), Enum.GetValues(typeof(PlaybackType)).Cast<PlaybackType>().Select(t => t.ToString()));
+        }
     }
 }

@@ -21,7 +21,7 @@ namespace MPDisplay.API {
 
         IsTVRecording = 7,
 
-        IsPlugin = 0,
+        IsPlugin = 8,
     }
 
     public enum EPGType : int {
