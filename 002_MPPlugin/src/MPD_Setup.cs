@@ -121,11 +121,12 @@ namespace MPPlugin
             InitializeComponent();
 
             // When the data path is missing, neither the language file nor the settings file can
-            // be found, so loading is skipped and the dialog is closed instead.
+            // be found, so loading is skipped and the dialog closes as soon as it is shown. Closing
+            // here, before the window exists, would dispose the form its caller is about to show.
             if (MPDisplayDataPath == null || String.IsNullOrEmpty(MPDisplayDataPath))
             {
                 MessageBox.Show("Could Not Locate MPDisplay Data Path '" + MPDisplayDataPath + "'" + Environment.NewLine + "If Problem Persists Please Reinstall MPDisplay++","Install Error", MessageBoxButtons.OK);
-                this.Close();
+                this.Load += delegate { this.Close(); };
             }
             else
             {
@@ -575,9 +576,8 @@ namespace MPPlugin
                 _xml.SetValue("Plugin", "EnableEpgSupport", chkbx_EPG_Enable.Checked);
                 _xml.SetValue("Plugin", "GuideDaysToDisplay", numbx_EPG_Days.Value);
                 _xml.SetValue("Plugin", "GuideUpdatePeriod", numbx_EPG_Update.Value);
-                // With no selection, an empty name is looked up, and its result is what gets
-                // stored as ChannelGroup.
-                _xml.SetValue("Plugin", "ChannelGroup", GetChannelGroupId(cmbx_EPG_Groups.SelectedItem != null ? cmbx_EPG_Groups.SelectedItem.ToString() : String.Empty));
+                // With no selection, the ChannelGroup value that was loaded is kept.
+                _xml.SetValue("Plugin", "ChannelGroup", cmbx_EPG_Groups.SelectedItem != null ? GetChannelGroupId(cmbx_EPG_Groups.SelectedItem.ToString()) : EPGGroupId);
                 _xml.SetValue("Plugin", "EnableEQ", chkbx_EQ_Enable.Checked);
                 _xml.SetValue("Plugin", "EQUpdateSpeed", numbx_EQ_Speed.Value);
             }

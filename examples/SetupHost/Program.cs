@@ -11,9 +11,7 @@ namespace SetupHost
         [STAThread]
         public static void Main()
         {
-            MPD_Setup _setup = new MPD_Setup();
-            if (!_setup.IsDisposed)
-                Application.Run(_setup);
+            Application.Run(new MPD_Setup());
         }
     }
 }
