@@ -54,9 +54,9 @@ namespace MPDisplay.Tests
         {
             using (MPD_Setup _setup = Open())
             {
-                Assert.Equal("Verbindung", Find<GroupBox>(_setup, "groupBox3").Text);
+                Assert.Equal("Verbindung", Find<GroupBox>(_setup, "groupBox_Connection").Text);
                 Assert.Equal("10.0.0.5", Find<TextBox>(_setup, "txtbx_PS_IPAddress").Text);
-                Assert.Equal(45000m, Find<NumericUpDown>(_setup, "txtbx_PS_PortNumber").Value);
+                Assert.Equal(45000m, Find<NumericUpDown>(_setup, "numbx_PS_PortNumber").Value);
                 Assert.Equal(new[] { "All Channels", "TV", "Radio" }, Find<ComboBox>(_setup, "cmbx_EPG_Groups").Items.Cast<string>());
                 Assert.Equal("TV", Find<ComboBox>(_setup, "cmbx_EPG_Groups").SelectedItem);
             }

@@ -24,13 +24,13 @@ namespace MPPlugin
 
         private Button btn_Main_OK;
         private Button btn_Main_Cancel;
-        private GroupBox groupBox3;
-        private Label label9;
+        private GroupBox groupBox_Connection;
+        private Label label_Connection_Port;
         private TextBox txtbx_PS_IPAddress;
-        private Label label8;
-        private GroupBox groupBox4;
+        private Label label_Connection_IP;
+        private GroupBox groupBox_MPDisplay;
         private CheckBox chkbx_Launch;
-        private NumericUpDown txtbx_PS_PortNumber;
+        private NumericUpDown numbx_PS_PortNumber;
         private Button btn_MPDConfig;
         private Label lbl_Server;
         private Button btn_Server;
@@ -163,14 +163,14 @@ namespace MPPlugin
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(MPD_Setup));
             this.btn_Main_OK = new System.Windows.Forms.Button();
             this.btn_Main_Cancel = new System.Windows.Forms.Button();
-            this.groupBox4 = new System.Windows.Forms.GroupBox();
+            this.groupBox_MPDisplay = new System.Windows.Forms.GroupBox();
             this.btn_MPDConfig = new System.Windows.Forms.Button();
             this.chkbx_Launch = new System.Windows.Forms.CheckBox();
-            this.groupBox3 = new System.Windows.Forms.GroupBox();
-            this.txtbx_PS_PortNumber = new System.Windows.Forms.NumericUpDown();
-            this.label9 = new System.Windows.Forms.Label();
+            this.groupBox_Connection = new System.Windows.Forms.GroupBox();
+            this.numbx_PS_PortNumber = new System.Windows.Forms.NumericUpDown();
+            this.label_Connection_Port = new System.Windows.Forms.Label();
             this.txtbx_PS_IPAddress = new System.Windows.Forms.TextBox();
-            this.label8 = new System.Windows.Forms.Label();
+            this.label_Connection_IP = new System.Windows.Forms.Label();
             this.lbl_Server = new System.Windows.Forms.Label();
             this.btn_Server = new System.Windows.Forms.Button();
             this.cmbx_EPG_Groups = new System.Windows.Forms.ComboBox();
@@ -185,9 +185,9 @@ namespace MPPlugin
             this.chkbx_EQ_Enable = new System.Windows.Forms.CheckBox();
             this.numbx_EQ_Speed = new System.Windows.Forms.NumericUpDown();
             this.label_EQ_Speed = new System.Windows.Forms.Label();
-            this.groupBox4.SuspendLayout();
-            this.groupBox3.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.txtbx_PS_PortNumber)).BeginInit();
+            this.groupBox_MPDisplay.SuspendLayout();
+            this.groupBox_Connection.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.numbx_PS_PortNumber)).BeginInit();
             this.groupBox_EPG.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.numbx_EPG_Update)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.numbx_EPG_Days)).BeginInit();
@@ -215,18 +215,18 @@ namespace MPPlugin
             this.btn_Main_Cancel.UseVisualStyleBackColor = true;
             this.btn_Main_Cancel.Click += new System.EventHandler(this.btn_Main_Cancel_Click);
             // 
-            // groupBox4
+            // groupBox_MPDisplay
             // 
-            this.groupBox4.BackColor = System.Drawing.Color.Transparent;
-            this.groupBox4.Controls.Add(this.btn_MPDConfig);
-            this.groupBox4.Controls.Add(this.chkbx_Launch);
-            this.groupBox4.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.groupBox4.Location = new System.Drawing.Point(172, 12);
-            this.groupBox4.Name = "groupBox4";
-            this.groupBox4.Size = new System.Drawing.Size(201, 99);
-            this.groupBox4.TabIndex = 36;
-            this.groupBox4.TabStop = false;
-            this.groupBox4.Text = "MPDisplay";
+            this.groupBox_MPDisplay.BackColor = System.Drawing.Color.Transparent;
+            this.groupBox_MPDisplay.Controls.Add(this.btn_MPDConfig);
+            this.groupBox_MPDisplay.Controls.Add(this.chkbx_Launch);
+            this.groupBox_MPDisplay.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.groupBox_MPDisplay.Location = new System.Drawing.Point(172, 12);
+            this.groupBox_MPDisplay.Name = "groupBox_MPDisplay";
+            this.groupBox_MPDisplay.Size = new System.Drawing.Size(201, 99);
+            this.groupBox_MPDisplay.TabIndex = 36;
+            this.groupBox_MPDisplay.TabStop = false;
+            this.groupBox_MPDisplay.Text = "MPDisplay";
             // 
             // btn_MPDConfig
             // 
@@ -249,41 +249,41 @@ namespace MPPlugin
             this.chkbx_Launch.Text = "Launch On MP Startup";
             this.chkbx_Launch.UseVisualStyleBackColor = true;
             // 
-            // groupBox3
+            // groupBox_Connection
             // 
-            this.groupBox3.BackColor = System.Drawing.Color.Transparent;
-            this.groupBox3.Controls.Add(this.txtbx_PS_PortNumber);
-            this.groupBox3.Controls.Add(this.label9);
-            this.groupBox3.Controls.Add(this.txtbx_PS_IPAddress);
-            this.groupBox3.Controls.Add(this.label8);
-            this.groupBox3.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.groupBox3.Location = new System.Drawing.Point(12, 12);
-            this.groupBox3.Name = "groupBox3";
-            this.groupBox3.Size = new System.Drawing.Size(142, 111);
-            this.groupBox3.TabIndex = 35;
-            this.groupBox3.TabStop = false;
-            this.groupBox3.Text = "Connection";
+            this.groupBox_Connection.BackColor = System.Drawing.Color.Transparent;
+            this.groupBox_Connection.Controls.Add(this.numbx_PS_PortNumber);
+            this.groupBox_Connection.Controls.Add(this.label_Connection_Port);
+            this.groupBox_Connection.Controls.Add(this.txtbx_PS_IPAddress);
+            this.groupBox_Connection.Controls.Add(this.label_Connection_IP);
+            this.groupBox_Connection.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.groupBox_Connection.Location = new System.Drawing.Point(12, 12);
+            this.groupBox_Connection.Name = "groupBox_Connection";
+            this.groupBox_Connection.Size = new System.Drawing.Size(142, 111);
+            this.groupBox_Connection.TabIndex = 35;
+            this.groupBox_Connection.TabStop = false;
+            this.groupBox_Connection.Text = "Connection";
             // 
-            // txtbx_PS_PortNumber
+            // numbx_PS_PortNumber
             // 
-            this.txtbx_PS_PortNumber.Location = new System.Drawing.Point(7, 75);
-            this.txtbx_PS_PortNumber.Maximum = new decimal(new int[] {
+            this.numbx_PS_PortNumber.Location = new System.Drawing.Point(7, 75);
+            this.numbx_PS_PortNumber.Maximum = new decimal(new int[] {
             65535,
             0,
             0,
             0});
-            this.txtbx_PS_PortNumber.Name = "txtbx_PS_PortNumber";
-            this.txtbx_PS_PortNumber.Size = new System.Drawing.Size(129, 20);
-            this.txtbx_PS_PortNumber.TabIndex = 4;
+            this.numbx_PS_PortNumber.Name = "numbx_PS_PortNumber";
+            this.numbx_PS_PortNumber.Size = new System.Drawing.Size(129, 20);
+            this.numbx_PS_PortNumber.TabIndex = 4;
             // 
-            // label9
+            // label_Connection_Port
             // 
-            this.label9.AutoSize = true;
-            this.label9.Location = new System.Drawing.Point(4, 62);
-            this.label9.Name = "label9";
-            this.label9.Size = new System.Drawing.Size(66, 13);
-            this.label9.TabIndex = 3;
-            this.label9.Text = "Port Number";
+            this.label_Connection_Port.AutoSize = true;
+            this.label_Connection_Port.Location = new System.Drawing.Point(4, 62);
+            this.label_Connection_Port.Name = "label_Connection_Port";
+            this.label_Connection_Port.Size = new System.Drawing.Size(66, 13);
+            this.label_Connection_Port.TabIndex = 3;
+            this.label_Connection_Port.Text = "Port Number";
             // 
             // txtbx_PS_IPAddress
             // 
@@ -292,14 +292,14 @@ namespace MPPlugin
             this.txtbx_PS_IPAddress.Size = new System.Drawing.Size(130, 20);
             this.txtbx_PS_IPAddress.TabIndex = 0;
             // 
-            // label8
+            // label_Connection_IP
             // 
-            this.label8.AutoSize = true;
-            this.label8.Location = new System.Drawing.Point(4, 25);
-            this.label8.Name = "label8";
-            this.label8.Size = new System.Drawing.Size(58, 13);
-            this.label8.TabIndex = 1;
-            this.label8.Text = "IP Address";
+            this.label_Connection_IP.AutoSize = true;
+            this.label_Connection_IP.Location = new System.Drawing.Point(4, 25);
+            this.label_Connection_IP.Name = "label_Connection_IP";
+            this.label_Connection_IP.Size = new System.Drawing.Size(58, 13);
+            this.label_Connection_IP.TabIndex = 1;
+            this.label_Connection_IP.Text = "IP Address";
             // 
             // lbl_Server
             // 
@@ -394,7 +394,7 @@ namespace MPPlugin
             this.chkbx_EPG_Enable.TabIndex = 58;
             this.chkbx_EPG_Enable.Text = "Enable EPG Support";
             this.chkbx_EPG_Enable.UseVisualStyleBackColor = true;
-            this.chkbx_EPG_Enable.CheckedChanged += new System.EventHandler(this.checkBox1_CheckedChanged);
+            this.chkbx_EPG_Enable.CheckedChanged += new System.EventHandler(this.chkbx_EPG_Enable_CheckedChanged);
             // 
             // grpbx_EQ
             // 
@@ -445,18 +445,18 @@ namespace MPPlugin
             this.Controls.Add(this.groupBox_EPG);
             this.Controls.Add(this.lbl_Server);
             this.Controls.Add(this.btn_Server);
-            this.Controls.Add(this.groupBox4);
+            this.Controls.Add(this.groupBox_MPDisplay);
             this.Controls.Add(this.btn_Main_OK);
-            this.Controls.Add(this.groupBox3);
+            this.Controls.Add(this.groupBox_Connection);
             this.Controls.Add(this.btn_Main_Cancel);
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
             this.Name = "MPD_Setup";
             this.Text = "MPDisplay++ Setup";
-            this.groupBox4.ResumeLayout(false);
-            this.groupBox4.PerformLayout();
-            this.groupBox3.ResumeLayout(false);
-            this.groupBox3.PerformLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.txtbx_PS_PortNumber)).EndInit();
+            this.groupBox_MPDisplay.ResumeLayout(false);
+            this.groupBox_MPDisplay.PerformLayout();
+            this.groupBox_Connection.ResumeLayout(false);
+            this.groupBox_Connection.PerformLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.numbx_PS_PortNumber)).EndInit();
             this.groupBox_EPG.ResumeLayout(false);
             this.groupBox_EPG.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.numbx_EPG_Update)).EndInit();
@@ -533,11 +533,11 @@ namespace MPPlugin
         private void LoadPluginSettings()
         {
             // The MPDisplay box is enabled only when the display executable exists on disk.
-            groupBox4.Enabled = false;
+            groupBox_MPDisplay.Enabled = false;
 
             if (File.Exists(MPDisplayGUIPath))
             {
-                groupBox4.Enabled = true;
+                groupBox_MPDisplay.Enabled = true;
             }
 
          using(MPD_Xml _xml = new MPD_Xml(MPDisplayConfigFile))
@@ -546,7 +546,7 @@ namespace MPPlugin
              // NumericUpDown throws when Value is outside Minimum..Maximum. The port box accepts 0
              // to 65535. The EPG and EQ boxes keep the default range of 0 to 100, so stored values
              // must fit in that range.
-             txtbx_PS_PortNumber.Value = _xml.GetValueAsInt("Plugin", "Port", 44444);
+             numbx_PS_PortNumber.Value = _xml.GetValueAsInt("Plugin", "Port", 44444);
              chkbx_Launch.Checked = _xml.GetValueAsBool("Plugin", "AutoLaunch", true);
              chkbx_EPG_Enable.Checked = _xml.GetValueAsBool("Plugin", "EnableEpgSupport", false);
              numbx_EPG_Days.Value = _xml.GetValueAsInt("Plugin", "GuideDaysToDisplay", 3);
@@ -559,7 +559,7 @@ namespace MPPlugin
              // handlers directly keeps the dependent controls' Enabled state in step with the
              // loaded values.
              chkbx_EQ_Enable_CheckedChanged(this, null);
-             checkBox1_CheckedChanged(this, null);
+             chkbx_EPG_Enable_CheckedChanged(this, null);
          }
         }
 
@@ -571,7 +571,7 @@ namespace MPPlugin
             {
                 _xml.RemoveSection("Plugin");
                 _xml.SetValue("Plugin", "IPAddress", txtbx_PS_IPAddress.Text);
-                _xml.SetValue("Plugin", "Port", txtbx_PS_PortNumber.Value);
+                _xml.SetValue("Plugin", "Port", numbx_PS_PortNumber.Value);
                 _xml.SetValue("Plugin", "AutoLaunch", chkbx_Launch.Checked);
                 _xml.SetValue("Plugin", "EnableEpgSupport", chkbx_EPG_Enable.Checked);
                 _xml.SetValue("Plugin", "GuideDaysToDisplay", numbx_EPG_Days.Value);
@@ -587,12 +587,12 @@ namespace MPPlugin
         {
             using (MPD_Xml _xml = new MPD_Xml(MPDisplayLanguageFile))
             {
-                groupBox3.Text = _xml.GetValueAsString("ConfigStrings", "GroupBox_Connection", "Connection");
+                groupBox_Connection.Text = _xml.GetValueAsString("ConfigStrings", "GroupBox_Connection", "Connection");
                 // This title is fixed and is not taken from the language file.
-                groupBox4.Text = @"MPDisplay";
+                groupBox_MPDisplay.Text = @"MPDisplay";
 
-                label8.Text = _xml.GetValueAsString("ConfigStrings", "Label_Connection_IP", "IP Address");
-                label9.Text = _xml.GetValueAsString("ConfigStrings", "Label_Connection_Port", "Port");
+                label_Connection_IP.Text = _xml.GetValueAsString("ConfigStrings", "Label_Connection_IP", "IP Address");
+                label_Connection_Port.Text = _xml.GetValueAsString("ConfigStrings", "Label_Connection_Port", "Port");
                 chkbx_Launch.Text = _xml.GetValueAsString("ConfigStrings", "Label_Plugin_AutoLaunch", "Launch MPDisplay On MediaPortal Startup");
                 btn_MPDConfig.Text = _xml.GetValueAsString("ConfigStrings", "Label_Plugin_Config", "MPDisplay Config");
                 btn_Main_Cancel.Text = _xml.GetValueAsString("ConfigStrings", "Label_Main_Cancel", "Cancel");
@@ -663,7 +663,7 @@ namespace MPPlugin
         /// The EPG inputs are editable only while EPG support is enabled. Their values are saved
         /// either way.
         /// </summary>
-        private void checkBox1_CheckedChanged(object sender, EventArgs e)
+        private void chkbx_EPG_Enable_CheckedChanged(object sender, EventArgs e)
         {
             numbx_EPG_Days.Enabled = chkbx_EPG_Enable.Checked;
             numbx_EPG_Update.Enabled = chkbx_EPG_Enable.Checked;
