@@ -123,7 +123,7 @@ namespace MPPlugin
             // When the data path is missing, neither the language file nor the settings file can
             // be found, so loading is skipped and the dialog closes as soon as it is shown. Closing
             // here, before the window exists, would dispose the form its caller is about to show.
-            if (MPDisplayDataPath == null || String.IsNullOrEmpty(MPDisplayDataPath))
+            if (String.IsNullOrEmpty(MPDisplayDataPath))
             {
                 MessageBox.Show("Could Not Locate MPDisplay Data Path '" + MPDisplayDataPath + "'" + Environment.NewLine + "If Problem Persists Please Reinstall MPDisplay++","Install Error", MessageBoxButtons.OK);
                 this.Load += delegate { this.Close(); };
